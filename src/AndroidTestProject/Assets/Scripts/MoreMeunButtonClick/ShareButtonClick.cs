@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class ShareButtonClick : MonoBehaviour {
+	public  MainMeunAnimationController mainMeunAnimCrtler; // 此物件負責控制主畫面的移入退出動畫
+	public  ShareWindowAnimationController shareWindowAnimCrtler;
+	public  ShareButtonClickHelper shareButtonHelper;
+	
+	void OnClick () {
+		shareButtonHelper.callShareSDKShare();
+	}
+	
+	void Awake () {
+		shareButtonHelper.callShareSDKInit();
+		
+		
+	}
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class ShareContentCancelClick : MonoBehaviour {
+	
+	public ShareWindowAnimationController shareWindowAnimCrtler;
+	public ShareContentAnimationController shareContentAnimCrtler;
+	public GameObject criticalObj;
+
+	void OnClick () {
+		shareContentAnimCrtler.SetShareContentFlyOut();
+		shareWindowAnimCrtler.SetSettingsMeunFlyIn(); // 設定settings選單動畫
+	}
+
+	void Update () {
+		bool isTweening = true;
+		if(Input.GetKey(KeyCode.Escape))
+		{
+			if (criticalObj.transform.localPosition.y <= -400) {
+			} else {
+				TweenPosition tp = (TweenPosition)criticalObj.GetComponent("TweenPosition");
+				if(tp.enabled == isTweening){return;}
+
+				shareContentAnimCrtler.SetShareContentFlyOut();
+				shareWindowAnimCrtler.SetSettingsMeunFlyIn(); // 設定settings選單動畫
+
+			}
+		}
+	}
+}

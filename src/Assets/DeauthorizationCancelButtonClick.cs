@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class DeauthorizationCancelButtonClick : MonoBehaviour {
+	
+	public GameObject confirmWindow;
+	public GameObject criticalObj;
+	
+	public void OnClick(){
+		confirmWindow.SetActive(false);
+	}
+}

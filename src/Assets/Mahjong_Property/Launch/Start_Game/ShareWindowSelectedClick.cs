@@ -1,0 +1,21 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ShareWindowSelectedClick : MonoBehaviour
+{
+	public ShareWindowAnimationController shareWindowAnimCrtler;
+	public ShareContentAnimationController shareContentAnimCrtler;
+	
+	public string m_CallFunctionName = "SinaWeiboShareButtonClicked";
+	
+	public GameObject postButton;
+	
+	public virtual void  OnClick (  ) {
+		PostButtonClick  _p  = ( PostButtonClick  ) postButton.GetComponent ( typeof ( PostButtonClick ) );
+		_p.CallFunctionName = m_CallFunctionName;
+		shareWindowAnimCrtler.SetSettingsMeunFlyOut (  );
+		shareContentAnimCrtler.SetShareContentFlyIn (  );
+		}
+		
+	public virtual void  Main (  ) {}
+}

@@ -1,0 +1,103 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class GiftizButtonControler : MonoBehaviour
+{
+	public GameObject background1;
+
+	public GameObject background2;
+
+	public GameObject background3;
+
+	public GameObject background;
+
+	public GameObject background_1;
+
+	private bool clickEnabled;
+
+	public GiftizButtonControler()
+	{
+		clickEnabled = true;
+	}
+
+	public virtual void OnClick()
+	{
+		if (!clickEnabled)
+		{
+			return;
+		}
+		var androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		var androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity");
+		androidJavaObject.Call("SetGiftizButtonClicked");
+	}
+
+	public virtual void Update()
+	{
+		var giftizButtonControler = this;
+		var androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		var androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity");
+		var i = androidJavaObject.Call<int>("ReturnGiftizStatue");
+		var j = i;
+		if (j == 1)
+		{
+			giftizButtonControler.SetButtonInvisibleHelper();
+		}
+		else if (j == 2)
+		{
+			giftizButtonControler.SetButtonNakedHelper();
+		}
+		else if (j == 3)
+		{
+			giftizButtonControler.SetButtonBadgeHelper();
+		}
+		else if (j == 4)
+		{
+			giftizButtonControler.SetButtonWarningHelper();
+		}
+	}
+
+	private void SetButtonInvisibleHelper()
+	{
+		background1.SetActive(false);
+		background2.SetActive(false);
+		background3.SetActive(false);
+		background.SetActive(false);
+		background_1.SetActive(false);
+		clickEnabled = false;
+	}
+
+	private void SetButtonNakedHelper()
+	{
+		background1.SetActive(true);
+		background2.SetActive(false);
+		background3.SetActive(false);
+		background.SetActive(true);
+		background_1.SetActive(true);
+		clickEnabled = true;
+	}
+
+	private void SetButtonBadgeHelper()
+	{
+		background1.SetActive(false);
+		background2.SetActive(true);
+		background3.SetActive(false);
+		background.SetActive(true);
+		background_1.SetActive(true);
+		clickEnabled = true;
+	}
+
+	private void SetButtonWarningHelper()
+	{
+		background1.SetActive(false);
+		background2.SetActive(false);
+		background3.SetActive(true);
+		background.SetActive(true);
+		background_1.SetActive(true);
+		clickEnabled = true;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

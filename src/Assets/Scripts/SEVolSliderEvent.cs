@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class SEVolSliderEvent : MonoBehaviour {
+
+	public 	UILabel sefVolLabel;
+	public UISlider sliderScript;
+
+	public virtual void OnSliderChange ()
+	{
+		int tmp = (int) (sliderScript.sliderValue * 100);
+		sefVolLabel.text = "" + tmp + "%";
+	}
+}
