@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class SystemLanguageHelper {
+
+	public static SystemLanguage GetApplicationSystemLanguage () 
+	{
+		return Application.systemLanguage;
+	}
+}
