@@ -31,7 +31,7 @@ namespace UnityEngine {
 	}
 
 	public class Component : Object {
-		public GameObject gameObject;
+		public GameObject gameObject { get; internal set; }
 		internal bool awoken, started;
 		public Transform transform { get { return gameObject.transform; } }
 		public string tag { get { return gameObject.tag; } }
@@ -57,7 +57,7 @@ namespace UnityEngine {
 		public Quaternion localRotation = Quaternion.identity;
 		public Vector3 localScale = new Vector3(1, 1, 1);
 		internal Transform parentTransform;
-		internal List<Transform> children = new List<Transform>();
+		public List<Transform> children = new List<Transform>();
 
 		// a plain stand-in: a child's position and rotation are not moved by its parent's
 		public Vector3 position { get { return localPosition; } set { localPosition = value; } }
@@ -112,6 +112,7 @@ namespace UnityEngine {
 		public Component GetComponent(string type) { return components.FirstOrDefault(c => c.GetType().Name == type); }
 		public Component GetComponent(Type type) { return components.FirstOrDefault(c => type.IsInstanceOfType(c)); }
 		public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
+		public Component[] GetComponents(Type type) { return components.Where(c => type.IsInstanceOfType(c)).ToArray(); }
 
 		public void SendMessage(string method, object value = null) {
 			foreach (Component c in components.ToArray()) Engine.Invoke(c, method, value);

@@ -1,49 +1,29 @@
-using System.IO;
 using UnityEngine;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
-public class SettingsTests {
-	public SettingsTests() {
-		PlayerPrefs.path = Path.Combine(Path.GetTempPath(), "bowling-tests-prefs.txt");
-		File.Delete(PlayerPrefs.path);
-		Engine.Reset();
-	}
-
-	static QualitySettingsHelper StartLoader() {
-		QualitySettingsHelper helper = null;
-		Engine.scenes["Loader"] = () => {
-			GameObject go = new GameObject("SettingsLoader") { tag = "SettingsLoader" };
-			helper = go.AddComponent<QualitySettingsHelper>();
-			helper.settingLoader = go;
-		};
-		Engine.LoadScene("Loader");
-		Engine.Frame();
-		return helper;
-	}
+public class SettingsTests : GameTest {
+	static QualitySettingsHelper Loader() { return Get<QualitySettingsHelper>("SettingsLoader"); }
 
 	[Fact]
 	public void FirstStartSavesDefaultsAndLaterStartReadsThemBack() {
-		QualitySettingsHelper first = StartLoader();
+		Host.Start("MainMeun");
 		Assert.Equal(new[] { 2f, 0.8f, 0.8f }, PlayerPrefsX.GetFloatArray("GameSetting"));
-		Assert.Equal(2, first.graphicQuality);
+		Assert.Equal(2, Loader().graphicQuality);
 
-		first.SetGraphicQuality(3);
-		first.SetMusicVol(0.25f);
-		first.SaveSettingToFile();
-		Engine.Reset();
-		QualitySettingsHelper later = StartLoader();
-		Assert.Equal(3, later.graphicQuality);
-		Assert.Equal(0.25f, later.musicVol);
-		Assert.Equal(0.8f, later.sefVol);
+		Loader().SetGraphicQuality(3);
+		Loader().SetMusicVol(0.25f);
+		Loader().SaveSettingToFile();
+		Host.Start("MainMeun");
+		Assert.Equal(3, Loader().graphicQuality);
+		Assert.Equal(0.25f, Loader().musicVol);
+		Assert.Equal(0.8f, Loader().sefVol);
 	}
 
 	[Fact]
 	public void GraphicQualityOutsideOneToThreeIsRefused() {
-		QualitySettingsHelper helper = StartLoader();
-		helper.SetGraphicQuality(0);
-		helper.SetGraphicQuality(4);
-		Assert.Equal(2, helper.graphicQuality);
+		Host.Start("MainMeun");
+		Loader().SetGraphicQuality(0);
+		Loader().SetGraphicQuality(4);
+		Assert.Equal(2, Loader().graphicQuality);
 	}
 }
