@@ -114,5 +114,78 @@ public static partial class Scenes {
 		QuitButtonClick quitClick = quitButton.AddComponent<QuitButtonClick>();
 		quitClick.confirmWindow = quitWindow;
 		quitClick.criticalObj = play;
+
+		// sharing
+		GameObject share = Window("ShareWindow", typeof(ShareWindowInitializ));
+		Wire<ShareWindowInitializ>(share);
+		ShareWindowAnimationController shareAnim = Wire<ShareWindowAnimationController>(share);
+		shareAnim.onFinishedController = Finisher(Child(share, "SHARE_THE_GAME"), share);
+		UILabel shareText = Label("ShareText", share, "I knock bottles down with a walnut in Walnut Bowling!");
+		GameObject shareButton = Child(menu, "ShareButton");
+		ShareButtonClick shareClick = shareButton.AddComponent<ShareButtonClick>();
+		shareClick.mainMeunAnimCrtler = menuAnim;
+		shareClick.shareWindowAnimCrtler = shareAnim;
+		shareClick.shareButtonHelper = shareButton.AddComponent<ShareButtonClickHelper>();
+		ShareWindowBackButton shareBack = Child(share, "BackButton").AddComponent<ShareWindowBackButton>();
+		shareBack.criticalObj = shareBack.gameObject;
+		shareBack.mainMeunAnimCrtler = menuAnim;
+		shareBack.shareWindowAnimCrtler = shareAnim;
+
+		GameObject content = Window("ShareContent", typeof(ShareContentInitialize));
+		Wire<ShareContentInitialize>(content);
+		ShareContentAnimationController contentAnim = Wire<ShareContentAnimationController>(content);
+		contentAnim.ShareWindow = content;
+		contentAnim.onFinishedController = Finisher(Child(content, "SHARE_THE_GAME"), content);
+		PostButtonClick post = Child(content, "PostButton").AddComponent<PostButtonClick>();
+		post.contentText = Child(content, "contentInput").AddComponent<UILabel>();
+		post.followUsCheckBox = Child(content, "followUs").AddComponent<UIToggle>();
+		post.shareWindowAnimCrtler = shareAnim;
+		post.shareContentAnimCrtler = contentAnim;
+		ShareContentCancelClick contentBack = Child(content, "BackButton").AddComponent<ShareContentCancelClick>();
+		contentBack.criticalObj = contentBack.gameObject;
+		contentBack.shareWindowAnimCrtler = shareAnim;
+		contentBack.shareContentAnimCrtler = contentAnim;
+
+		ShareWindowSelectedClick sinaWeibo = Child(share, "shareButton1").AddComponent<ShareWindowSelectedClick>();
+		sinaWeibo.shareWindowAnimCrtler = shareAnim;
+		sinaWeibo.shareContentAnimCrtler = contentAnim;
+		sinaWeibo.postButton = post.gameObject;
+		Child(share, "shareButton2").AddComponent<EmailShareClicked>().content = shareText;
+		Child(share, "shareButton3").AddComponent<ShortMessageShareClicked>().content = shareText;
+		Child(share, "shareButton4").AddComponent<WechatShareClicked>().content = shareText;
+		Child(share, "shareButton5").AddComponent<WechatMomentsShareClicked>().content = shareText;
+		string[] services = { "SinaWeibo", "Email", "SMS", "WeChat", "WeChatMoments" };
+		for (int i = 0; i < services.Length; i++) Child(share, "shareButton" + (i + 1)).name = services[i] + "Button";
+
+		// authorization management
+		GameObject auth = Window("AuthorizationManage", typeof(AuthorizationMangeInitialize));
+		Wire<AuthorizationMangeInitialize>(auth);
+		AuthorizationManageAnimationController authAnim = Wire<AuthorizationManageAnimationController>(auth);
+		authAnim.onFinishedController = Finisher(Child(auth, "AUTHORIZATION"), auth);
+		ManageAuthorizationClicked manage = Child(share, "CheckAuthorization").AddComponent<ManageAuthorizationClicked>();
+		manage.shareWindowAnimCrtler = shareAnim;
+		manage.authorizationAnimCrtler = authAnim;
+		GameObject confirm = UI("DeauthorizationConfirmWindow", auth);
+		DeauthorizationRemoveButtonClick remove = UI("RemoveButton", confirm).AddComponent<DeauthorizationRemoveButtonClick>();
+		remove.confirmWindow = confirm;
+		UI("CancelButton", confirm).AddComponent<DeauthorizationCancelButtonClick>().confirmWindow = confirm;
+		confirm.SetActive(false);
+		GameObject mainContent = Child(auth, "AuthorizationMainContent");
+		UILabel status = Label("SinaWeiboStatus", mainContent, "");
+		AuthorizationManageMainButtonLableStatueUpdate statue = status.gameObject.AddComponent<AuthorizationManageMainButtonLableStatueUpdate>();
+		statue.functionName = "IsSinaWeiboAuthorized";
+		statue.localize = status.gameObject.AddComponent<UILocalize>();
+		AuthorizationChangeButtonClick change = UI("SinaWeiboAuthorization", mainContent).AddComponent<AuthorizationChangeButtonClick>();
+		change.confirmWindow = confirm;
+		change.checkFunctionName = statue.functionName;
+		change.removeFunctionName = "RemoveSinaWeiboAuthorization";
+		change.authorizeFunctionName = "AuthorizeSinaWeibo";
+		change.doRemoveScript = remove;
+		change.statueScript = statue;
+		AuthorizationBackButtonClick authBack = Child(auth, "BackButton").AddComponent<AuthorizationBackButtonClick>();
+		authBack.criticalObj = authBack.gameObject;
+		authBack.shareWindowAnimCrtler = shareAnim;
+		authBack.authorizationAnimCrtler = authAnim;
+		authBack.confirmWindow = confirm;
 	}
 }

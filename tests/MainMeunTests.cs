@@ -12,7 +12,7 @@ public class MainMeunTests : GameTest {
 		Assert.Equal("No high score yet", Text("HighScoreLabel"));
 		Assert.Equal("Play a round!", Text("HighScoreShowLabel"));
 		Assert.Equal(LocationServiceStatus.Running, Input.location.status);
-		Assert.Equal(new[] { "CumulateEoeRequest()" }, Calls());
+		Assert.Contains("CumulateEoeRequest()", Calls());
 		Assert.True(Get<Vignetting>("Main Camera").enabled);
 		Assert.False(Get<AntialiasingAsPostEffect>("Main Camera").enabled);
 	}

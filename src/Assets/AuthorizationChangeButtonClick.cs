@@ -13,6 +13,12 @@ public class AuthorizationChangeButtonClick : MonoBehaviour {
 	public void OnClick(){
 		AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 	 	AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
-	
+		if(jo.Call<bool>(checkFunctionName)){
+			doRemoveScript.functionName = removeFunctionName;
+			confirmWindow.SetActive(true);
+		}
+		else{
+			jo.Call(authorizeFunctionName);
+		}
 	}
 }

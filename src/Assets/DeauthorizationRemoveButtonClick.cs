@@ -5,6 +5,9 @@ public class DeauthorizationRemoveButtonClick : MonoBehaviour {
 	public GameObject confirmWindow;
 	
 	public void OnClick(){
+		AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+	 	AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
+		jo.Call(functionName);
 		confirmWindow.SetActive(false);
 	}
 }

@@ -6,6 +6,8 @@ public class ShareButtonClick : MonoBehaviour {
 	public  ShareButtonClickHelper shareButtonHelper;
 	
 	void OnClick () {
+		mainMeunAnimCrtler.SetMainMeunFlyOut(); // 設定主畫面動畫
+		shareWindowAnimCrtler.SetSettingsMeunFlyIn();
 		shareButtonHelper.callShareSDKShare();
 	}
 	
