@@ -107,9 +107,11 @@ public static class Host {
 			UILabel label = o.GetComponent<UILabel>();
 			UIToggle box = o.GetComponent<UIToggle>();
 			UISlider slider = o.GetComponent<UISlider>();
+			UISprite sprite = o.GetComponent<UISprite>();
 			if (label) s.Append("label " + o.name + ": " + label.text + "\n");
 			if (box) s.Append("check " + o.name + ": " + (box.isChecked ? "on" : "off") + "\n");
 			if (slider) s.Append("slider " + o.name + ": " + slider.value.ToString("0.00", CultureInfo.InvariantCulture) + "\n");
+			if (sprite) s.Append("sprite " + o.name + ": " + sprite.color + "\n");
 		}
 		foreach (string drawn in GUI.drawn) s.Append("gui: " + drawn + "\n");
 		return s.ToString();

@@ -7,6 +7,7 @@ using UnityEngine;
 public static partial class Scenes {
 	public static void Register() {
 		Engine.scenes["MainMeun"] = MainMeun;
+		Engine.scenes["level1"] = Level1;
 	}
 
 	// an NGUI widget under its parent where it shows, with the TweenPosition it carries (off until it runs)

@@ -182,7 +182,7 @@ public class GameMaster : MonoBehaviour
 					scoreAddItem.type = 1;
 					addScoreQuery.push(scoreAddItem);
 				}
-				else if (turn % 2 == 0 && bots_mag.GetLeftBottle() == 0)
+				else if (turn % 2 == 0 && bots_mag.GetLeftBottle() == 0 && player1Score[turn - 2] != 10)
 				{
 					int index;
 					if (turn - 1 == 0)
@@ -212,8 +212,8 @@ public class GameMaster : MonoBehaviour
 					}
 					if (turn == 20 && player1Score[turn - 2] != 10)
 					{
-						gameMaster.SetFinished();
 						player1BoardTotal[index] = player1Score[turn - 1] + player1Score[turn - 2];
+						gameMaster.SetFinished();
 					}
 					else if (turn < 19)
 					{
