@@ -8,6 +8,7 @@ public static partial class Scenes {
 	public static void Register() {
 		Engine.scenes["MainMeun"] = MainMeun;
 		Engine.scenes["level1"] = Level1;
+		Engine.scenes["Start_Game"] = StartGame;
 	}
 
 	// an NGUI widget under its parent where it shows, with the TweenPosition it carries (off until it runs)
