@@ -6,11 +6,11 @@ namespace UnityEngine {
 	public class Rigidbody : Component {
 		public Vector3 velocity, angularVelocity;
 		public bool isKinematic;
-		public float mass = 1;
 		bool sleeping;
 
+		// a force for one frame on a body of mass 1
 		public void AddForce(Vector3 force) {
-			velocity = velocity + force * (Time.deltaTime / mass);
+			velocity = velocity + force * Time.deltaTime;
 			sleeping = false;
 		}
 
@@ -45,7 +45,6 @@ namespace UnityEngine {
 	// plays a clip for its length; the default clip plays when the scene starts
 	public class Animation : Behaviour {
 		public AnimationClip clip;
-		public bool playAutomatically = true;
 		readonly Dictionary<string, AnimationClip> clips = new Dictionary<string, AnimationClip>();
 		string playing;
 		float left;
@@ -62,7 +61,7 @@ namespace UnityEngine {
 		public bool IsPlaying(string name) { return playing == name && left > 0; }
 
 		void Start() {
-			if (playAutomatically && clip != null) Play(clip.name);
+			if (clip != null) Play(clip.name);
 		}
 
 		void Update() { left -= Time.deltaTime; }

@@ -51,12 +51,11 @@ namespace UnityEngine {
 		}
 	}
 
-	public enum SystemLanguage { Chinese, English, French, German, Italian, Japanese, Korean, Russian, Spanish, Unknown }
+	public enum SystemLanguage { Chinese, English, French, Unknown }
 
 	public class AsyncOperation {
 		public float progress;
 		public bool allowSceneActivation = true;
-		public bool isDone;
 		internal string scene;
 
 		// progress climbs to 0.9 over 30 frames, then the scene loads once activation is allowed
@@ -64,7 +63,6 @@ namespace UnityEngine {
 			progress = Math.Min(0.9f, progress + 0.03f);
 			if (progress < 0.9f || !allowSceneActivation) return false;
 			progress = 1;
-			isDone = true;
 			return true;
 		}
 	}

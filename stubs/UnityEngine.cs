@@ -11,11 +11,7 @@ namespace UnityEngine {
 
 		public static implicit operator bool(Object o) { return o != null && !o.destroyed; }
 
-		public static void Destroy(Object o) {
-			GameObject go = o as GameObject;
-			if (go != null) Engine.Remove(go);
-			else if (o != null) o.destroyed = true;
-		}
+		public static void Destroy(Object o) { Engine.Remove((GameObject)o); }
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) {
 			GameObject copy = ((GameObject)original).Copy();
@@ -34,7 +30,6 @@ namespace UnityEngine {
 		public GameObject gameObject { get; internal set; }
 		internal bool awoken, started;
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } }
 		public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public Animation animation { get { return GetComponent<Animation>(); } }
@@ -92,7 +87,7 @@ namespace UnityEngine {
 
 		public bool activeSelf { get { return activeSelfValue; } }
 		public bool activeInHierarchy { get { return activeSelfValue && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
-		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
+		public bool active { get { return activeInHierarchy; } }
 		public GameObject gameObject { get { return this; } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 
@@ -160,7 +155,6 @@ namespace UnityEngine {
 		public static string scene;
 		public static List<string> events = new List<string>();
 		public static event Action<string> OnEvent;
-		public static int frameCount;
 		static bool building;
 		static string pendingScene;
 		internal static AsyncOperation loading;
@@ -261,7 +255,6 @@ namespace UnityEngine {
 			GUI.drawn.Clear();
 			Pass("OnGUI");
 			GUI.click = null;
-			frameCount++;
 			if (loading != null && loading.Step()) {
 				pendingScene = loading.scene;
 				loading = null;
