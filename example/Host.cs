@@ -59,7 +59,7 @@ public static class Host {
 				Find(a[1]).GetComponent<UISlider>().sliderValue = F(a[2]);
 				break;
 			case "type":
-				Find(a[1]).GetComponent<UILabel>().text = line.Substring(line.IndexOf(a[1]) + a[1].Length).Trim();
+				Find(a[1]).GetComponent<UILabel>().text = line.Substring(line.IndexOf(a[1], line.IndexOf(a[0]) + a[0].Length) + a[1].Length).Trim();
 				break;
 			case "knock":
 				Knock(a.Skip(1).Select(int.Parse).ToArray());
