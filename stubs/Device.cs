@@ -138,8 +138,11 @@ namespace UnityEngine {
 	}
 
 	// The game's Android activity stands behind currentActivity: each call is recorded; a typed call answers what the host set, else the default.
-	public class AndroidJavaObject {
+	public class AndroidJavaObject : IDisposable {
 		public static Dictionary<string, object> answers = new Dictionary<string, object>();
+
+		// no native reference stands behind the stand-in, so there is nothing to release
+		public void Dispose() { }
 
 		public void Call(string method, params object[] args) {
 			Engine.Event("activity: " + method + "(" + string.Join(", ", args) + ")");

@@ -20,5 +20,7 @@ public class AuthorizationChangeButtonClick : MonoBehaviour {
 		else{
 			jo.Call(authorizeFunctionName);
 		}
+		jo.Dispose();
+		jc.Dispose();
 	}
 }

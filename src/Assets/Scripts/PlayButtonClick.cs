@@ -63,12 +63,12 @@ public class PlayButtonClick : MonoBehaviour {
 			if (blurTmp < 0)
 			{
 				blurTmp = 0;
-				if (vig)
-					vig.blur = blurTmp;
 				began = false;
 				async = Application.LoadLevelAsync("level1");
 				async.allowSceneActivation = false;
 			}
+			if (vig)
+				vig.blur = blurTmp;
 		}
 	}
 }

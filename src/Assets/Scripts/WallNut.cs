@@ -63,6 +63,7 @@ public class WallNut : MonoBehaviour {
 				waitForFaile = true;
 				return;
 			}
+			this.enabled = false;
 		}
 		else
 		{

@@ -19,6 +19,8 @@ public class SettingsMeunBackButtonClick : MonoBehaviour {
 		AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject jo = up.GetStatic<AndroidJavaObject>("currentActivity");
 		jo.Call( "ChangeAdToTop");
+		jo.Dispose();
+		up.Dispose();
 	}
 
 	void Update () {
@@ -40,6 +42,8 @@ public class SettingsMeunBackButtonClick : MonoBehaviour {
 				AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 				AndroidJavaObject jo = up.GetStatic<AndroidJavaObject>("currentActivity");
 				jo.Call( "ChangeAdToTop");
+				jo.Dispose();
+				up.Dispose();
 			}
 		}
 

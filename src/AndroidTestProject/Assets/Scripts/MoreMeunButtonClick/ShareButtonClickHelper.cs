@@ -6,11 +6,15 @@ public class ShareButtonClickHelper : MonoBehaviour {
 		AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject jo = up.GetStatic<AndroidJavaObject>("currentActivity");
 		jo.Call( "ShareSDKInit");
+		jo.Dispose();
+		up.Dispose();
 	}
 
 	public void callShareSDKShare () {
 		AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject jo = up.GetStatic<AndroidJavaObject>("currentActivity");
 		jo.Call( "ShareSDKShare");
+		jo.Dispose();
+		up.Dispose();
 	}
 }

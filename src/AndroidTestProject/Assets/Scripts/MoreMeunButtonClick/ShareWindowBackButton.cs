@@ -12,6 +12,8 @@ public class ShareWindowBackButton : MonoBehaviour {
 		AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject jo = up.GetStatic<AndroidJavaObject>("currentActivity");
 		jo.Call( "ChangeAdToTop");
+		jo.Dispose();
+		up.Dispose();
 	}
 
 	void Update () {
@@ -28,6 +30,8 @@ public class ShareWindowBackButton : MonoBehaviour {
 				AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 				AndroidJavaObject jo = up.GetStatic<AndroidJavaObject>("currentActivity");
 				jo.Call( "ChangeAdToTop");
+				jo.Dispose();
+				up.Dispose();
 			}
 		}
 	}
