@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class GameMaster : MonoBehaviour
@@ -56,19 +54,17 @@ public class GameMaster : MonoBehaviour
 
 	public virtual void SaveGame(int s)
 	{
-		var array = PlayerPrefsX.GetIntArray("highScore");
-		var array2 = new[] { 0 };
-		array2[0] = s;
-		if (Extensions.get_length((System.Array)array) >= 1)
+		var highScore = PlayerPrefsX.GetIntArray("highScore");
+		if (highScore.Length >= 1)
 		{
-			if (array2[0] > array[0])
+			if (s > highScore[0])
 			{
-				PlayerPrefsX.SetIntArray("highScore", new[] { array2[0] });
+				PlayerPrefsX.SetIntArray("highScore", new[] { s });
 			}
 		}
 		else
 		{
-			PlayerPrefsX.SetIntArray("highScore", new[] { array2[0] });
+			PlayerPrefsX.SetIntArray("highScore", new[] { s });
 		}
 	}
 
@@ -76,15 +72,13 @@ public class GameMaster : MonoBehaviour
 	{
 		orginal_Pos = new Vector3[bots_mag.maxObj];
 		orginal_Rot = new Quaternion[bots_mag.maxObj];
-		var num = 0;
-		while (num < bots_mag.maxObj)
+		var i = 0;
+		while (i < bots_mag.maxObj)
 		{
-			ref Vector3 val = ref orginal_Pos[num];
-			val = bots_mag.attacked_obj[num].transform.position;
-			ref Quaternion val2 = ref orginal_Rot[num];
-			val2 = bots_mag.attacked_obj[num].transform.rotation;
-			bots_mag.attacked_obj[num].rigidbody.Sleep();
-			num++;
+			orginal_Pos[i] = bots_mag.attacked_obj[i].transform.position;
+			orginal_Rot[i] = bots_mag.attacked_obj[i].transform.rotation;
+			bots_mag.attacked_obj[i].rigidbody.Sleep();
+			i++;
 		}
 		bots_mag.SetLeftBottle(10);
 		bots_mag.UpdateLeft();
@@ -96,21 +90,21 @@ public class GameMaster : MonoBehaviour
 		player2Score = new int[21];
 		player1BoardTotal = new int[10];
 		player2BoardTotal = new int[10];
-		for (num = 0; num < Extensions.get_length((System.Array)player1Score); num++)
+		for (i = 0; i < player1Score.Length; i++)
 		{
-			player1Score[num] = -1;
+			player1Score[i] = -1;
 		}
-		for (num = 0; num < Extensions.get_length((System.Array)player2Score); num++)
+		for (i = 0; i < player2Score.Length; i++)
 		{
-			player2Score[num] = -1;
+			player2Score[i] = -1;
 		}
-		for (num = 0; num < Extensions.get_length((System.Array)player1BoardTotal); num++)
+		for (i = 0; i < player1BoardTotal.Length; i++)
 		{
-			player1BoardTotal[num] = -1;
+			player1BoardTotal[i] = -1;
 		}
-		for (num = 0; num < Extensions.get_length((System.Array)player2BoardTotal); num++)
+		for (i = 0; i < player2BoardTotal.Length; i++)
 		{
-			player2BoardTotal[num] = -1;
+			player2BoardTotal[i] = -1;
 		}
 		addScoreQuery = new UnityScript.Lang.Array();
 	}
@@ -138,24 +132,22 @@ public class GameMaster : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var flag = true;
-		var gameMaster = this;
 		var maxObj = bots_mag.maxObj;
-		var flag2 = true;
-		if (started == flag)
+		var allAtRest = true;
+		if (started)
 		{
 			for (var i = 0; i < maxObj; i++)
 			{
 				if (!bots_mag.destroyed[i] && !bots_mag.attacked_obj[i].rigidbody.IsSleeping())
 				{
-					flag2 = false;
+					allAtRest = false;
 				}
 			}
-			if (flag2 == flag)
+			if (allAtRest)
 			{
 				var cameraAnimationControler =
 					(CameraAnimationControler)GameObject.Find("Main Camera").GetComponent("CameraAnimationControler");
-				if (cameraAnimationControler.GetStatue() == flag)
+				if (cameraAnimationControler.GetStatue())
 				{
 					cameraAnimationControler.ReInit();
 				}
@@ -163,7 +155,7 @@ public class GameMaster : MonoBehaviour
 				player1Score[turn - 1] = original_Left - bots_mag.GetLeftBottle();
 				if (turn == 21)
 				{
-					gameMaster.SetFinished();
+					SetFinished();
 				}
 				if (turn % 2 == 1 && bots_mag.GetLeftBottle() == 0)
 				{
@@ -213,14 +205,14 @@ public class GameMaster : MonoBehaviour
 					if (turn == 20 && player1Score[turn - 2] != 10)
 					{
 						player1BoardTotal[index] = player1Score[turn - 1] + player1Score[turn - 2];
-						gameMaster.SetFinished();
+						SetFinished();
 					}
 					else if (turn < 19)
 					{
 						player1BoardTotal[index] = player1Score[turn - 1] + player1Score[turn - 2];
 					}
 				}
-				gameMaster.UpdateTable();
+				UpdateTable();
 				if (turn % 2 == 0 || bots_mag.GetLeftBottle() == 0)
 				{
 					if (turn != 20 || bots_mag.GetLeftBottle() == 0)
@@ -236,9 +228,8 @@ public class GameMaster : MonoBehaviour
 
 	private void SetFinished()
 	{
-		var gameMaster = this;
-		gameMaster.UpdateTable();
-		finalScore.text = RuntimeServices.op_Addition(string.Empty, player1Total);
+		UpdateTable();
+		finalScore.text = string.Empty + player1Total;
 		SaveGame(player1Total);
 		var cameraScript = (SetCameraEffect)GameObject.Find("Main Camera").GetComponent("SetCameraEffect");
 		cameraScript.SetVigActive();
@@ -252,7 +243,7 @@ public class GameMaster : MonoBehaviour
 	private void UpdateTable()
 	{
 		var i = 0;
-		for (; i < Extensions.get_length((System.Array)player1Score); i++)
+		for (; i < player1Score.Length; i++)
 		{
 			if (player1Score[i] != -1)
 			{
@@ -266,96 +257,88 @@ public class GameMaster : MonoBehaviour
 				}
 				else
 				{
-					scoreBoard[i].text = RuntimeServices.op_Addition(string.Empty, player1Score[i]);
+					scoreBoard[i].text = string.Empty + player1Score[i];
 				}
 			}
 		}
-		var array = new UnityScript.Lang.Array();
-		((System.Collections.CollectionBase)array).Clear();
+		var counted = new UnityScript.Lang.Array();
+		counted.Clear();
 		i = 0;
 		for (; i < addScoreQuery.length; i++)
 		{
-			object k = addScoreQuery[i];
-			if (!(k is ScoreAddItem))
-			{
-				k = RuntimeServices.Coerce(k, typeof(ScoreAddItem));
-			}
-			var scoreAddItem = (ScoreAddItem)k;
-			var num = -1;
-			var num2 = -1;
+			var scoreAddItem = (ScoreAddItem)addScoreQuery[i];
+			var nextBall = -1;
+			var secondBall = -1;
 			if (scoreAddItem.type == 2)
 			{
-				num = -1;
+				nextBall = -1;
 				var l = scoreAddItem.turn;
 				for (; l < turn; l++)
 				{
 					if (player1Score[l] != -1)
 					{
-						num = l;
+						nextBall = l;
 						break;
 					}
 				}
-				if (num != -1)
+				if (nextBall != -1)
 				{
-					player1BoardTotal[scoreAddItem.index] = 10 + player1Score[num];
-					array.push(i);
+					player1BoardTotal[scoreAddItem.index] = 10 + player1Score[nextBall];
+					counted.push(i);
 				}
 			}
 			else if (scoreAddItem.type == 1)
 			{
-				num = -1;
-				num2 = -1;
+				nextBall = -1;
+				secondBall = -1;
 				var l = scoreAddItem.turn;
 				for (; l < turn - 1; l++)
 				{
 					if (player1Score[l] != -1)
 					{
-						num = l;
+						nextBall = l;
 						break;
 					}
 				}
-				if (num != -1)
+				if (nextBall != -1)
 				{
-					l = num + 1;
+					l = nextBall + 1;
 					for (; l < turn; l++)
 					{
 						if (player1Score[l] != -1)
 						{
-							num2 = l;
+							secondBall = l;
 							break;
 						}
 					}
-					if (num2 != -1)
+					if (secondBall != -1)
 					{
-						player1BoardTotal[scoreAddItem.index] = 10 + player1Score[num] + player1Score[num2];
-						array.push(i);
+						player1BoardTotal[scoreAddItem.index] = 10 + player1Score[nextBall] + player1Score[secondBall];
+						counted.push(i);
 					}
 				}
 			}
 		}
-		var enumerator = UnityRuntimeServices.GetEnumerator(array);
-		while (enumerator.MoveNext())
+		foreach (int index in counted)
 		{
-			var num3 = RuntimeServices.UnboxInt32(enumerator.Current);
-			if (num3 >= 0 && num3 < addScoreQuery.length)
+			if (index >= 0 && index < addScoreQuery.length)
 			{
-				((System.Collections.CollectionBase)addScoreQuery).RemoveAt(num3);
-				UnityRuntimeServices.Update(enumerator, num3);
+				addScoreQuery.RemoveAt(index);
 			}
 		}
-		((System.Collections.CollectionBase)array).Clear();
-		var num4 = 0;
+		counted.Clear();
+		var total = 0;
 		i = 0;
-		for (; i < Extensions.get_length((System.Array)player1BoardTotal); i++)
+		for (; i < player1BoardTotal.Length; i++)
 		{
 			if (player1BoardTotal[i] != -1)
 			{
-				scoreBoardTotal[i].text = RuntimeServices.op_Addition(string.Empty, player1BoardTotal[i]);
-				num4 += player1BoardTotal[i];
+				scoreBoardTotal[i].text = string.Empty + player1BoardTotal[i];
+				total += player1BoardTotal[i];
 			}
 		}
-		player1Total = num4;
-		totalScore.text = RuntimeServices.op_Addition(string.Empty, num4);
+		player1Total = total;
+		totalScore.text = string.Empty + total;
 	}
 
 	public virtual void setTestStart()

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -51,27 +50,27 @@ public class LevelSelectGUI : MonoBehaviour
 	{
 		GUI.skin = skin[0];
 		GUI.Box(new Rect(30, 30 + movedY, boxWidth, boxHeight), string.Empty);
-		var num = 1;
+		var level = 1;
 		GUI.skin = skin[1];
 		int i;
-		int j = default;
+		int j = 0;
 		for (i = 0; i < 7; i++)
 		{
 			for (j = 0; j < 4; j++)
 			{
 				var levelCount = PlayerPrefsX.GetVector3("LevelCount");
-				if (!(num <= levelCount.x))
+				if (!(level <= levelCount.x))
 				{
 					GUI.Button(
 						new Rect(60 + i * (boxWidth / 7) - 15, 60 + j * (boxHeight / 6) + movedY, 80, 60),
 						"Locked");
 				}
 				else if (GUI.Button(new Rect(60 + i * (boxWidth / 7) - 15, 60 + j * (boxHeight / 6) + movedY, 80, 60),
-					RuntimeServices.op_Addition("Level", num)))
+					"Level" + level))
 				{
-					selected = num;
+					selected = level;
 				}
-				num++;
+				level++;
 			}
 		}
 		if (selected >= 0)
@@ -80,7 +79,7 @@ public class LevelSelectGUI : MonoBehaviour
 			GUI.Label(new Rect(45, 60 + j * (boxHeight / 6) + movedY, 60 + (i + 4) * (boxWidth / 14) + 73, boxHeight / 6 + 30), text[selected - 1].text);
 			if (GUI.Button(new Rect(60 + 6 * (boxWidth / 7) - 10, 60 + 5 * (boxHeight / 6) + movedY, 75, 30), "ENTER"))
 			{
-				Application.LoadLevel(RuntimeServices.op_Addition("level", selected));
+				Application.LoadLevel("level" + selected);
 			}
 		}
 	}

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -15,8 +14,8 @@ public class MusicVolSliderEvent : MonoBehaviour
 
 	public virtual void OnSliderChange()
 	{
-		var num = (int)(sliderScript.sliderValue * 100);
-		musicVolLabel.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, num), "%");
+		var percent = (int)(sliderScript.sliderValue * 100);
+		musicVolLabel.text = string.Empty + percent + "%";
 	}
 
 	public virtual void Main()
