@@ -34,26 +34,24 @@ public class GiftizButtonControler : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var giftizButtonControler = this;
 		var androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		var androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity");
-		var i = androidJavaObject.Call<int>("ReturnGiftizStatue");
-		var j = i;
-		if (j == 1)
+		var state = androidJavaObject.Call<int>("ReturnGiftizStatue");
+		if (state == 1)
 		{
-			giftizButtonControler.SetButtonInvisibleHelper();
+			SetButtonInvisibleHelper();
 		}
-		else if (j == 2)
+		else if (state == 2)
 		{
-			giftizButtonControler.SetButtonNakedHelper();
+			SetButtonNakedHelper();
 		}
-		else if (j == 3)
+		else if (state == 3)
 		{
-			giftizButtonControler.SetButtonBadgeHelper();
+			SetButtonBadgeHelper();
 		}
-		else if (j == 4)
+		else if (state == 4)
 		{
-			giftizButtonControler.SetButtonWarningHelper();
+			SetButtonWarningHelper();
 		}
 	}
 

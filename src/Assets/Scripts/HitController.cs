@@ -21,7 +21,7 @@ public class HitController : MonoBehaviour
 	public virtual void OnCollisionEnter(Collision collision)
 	{
 		scoreController = GameObject.Find("Score");
-		var bottlesManager = (BottlesManager)scoreController.gameObject.GetComponent("BottlesManager");
+		var bottlesManager = (BottlesManager)scoreController.GetComponent("BottlesManager");
 		if (collision.gameObject.tag == "Bottles" || collision.gameObject.tag == "Bottles2")
 		{
 			if (!soundPlayed)

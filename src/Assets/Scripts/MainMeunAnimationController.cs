@@ -30,15 +30,8 @@ public class MainMeunAnimationController : MonoBehaviour
 
 	public virtual void SetMainMeunFlyOut()
 	{
-		var flag = true;
-		var component = (TweenPosition)playButton.GetComponent("TweenPosition");
-		var component2 = (TweenPosition)settingButton.GetComponent("TweenPosition");
-		var component3 = (TweenPosition)moreGameButton.GetComponent("TweenPosition");
-		var component4 = (TweenPosition)quitButton.GetComponent("TweenPosition");
-		var component5 = (TweenPosition)delimiterBar.GetComponent("TweenPosition");
-		var component6 = (TweenPosition)giftizButton.GetComponent("TweenPosition");
-		var component7 = (TweenPosition)shareButton.GetComponent("TweenPosition");
-		if (component.enabled == flag)
+		var playButtonTween = (TweenPosition)playButton.GetComponent("TweenPosition");
+		if (playButtonTween.enabled)
 		{
 			return;
 		}
@@ -61,13 +54,6 @@ public class MainMeunAnimationController : MonoBehaviour
 	public virtual void SetMainMeunFlyIn()
 	{
 		mainMeunWindow.SetActive(true);
-		var component = (TweenPosition)playButton.GetComponent("TweenPosition");
-		var component2 = (TweenPosition)settingButton.GetComponent("TweenPosition");
-		var component3 = (TweenPosition)moreGameButton.GetComponent("TweenPosition");
-		var component4 = (TweenPosition)quitButton.GetComponent("TweenPosition");
-		var component5 = (TweenPosition)delimiterBar.GetComponent("TweenPosition");
-		var component6 = (TweenPosition)giftizButton.GetComponent("TweenPosition");
-		var component7 = (TweenPosition)shareButton.GetComponent("TweenPosition");
 		TweenPosition.Begin(playButton, 0.5f,
 			new Vector3(playButton.transform.localPosition.x, 137.1279f, 0));
 		TweenPosition.Begin(settingButton, 0.5f, new Vector3(0, settingButton.transform.localPosition.y, 0));

@@ -28,7 +28,6 @@ public class MoveIt : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var flag = true;
 		if (!score.enabled)
 		{
 			return;
@@ -38,8 +37,6 @@ public class MoveIt : MonoBehaviour
 		{
 			return;
 		}
-		var component = (TweenAlpha)progressBar[0].GetComponent("TweenAlpha");
-		var component2 = (TweenAlpha)progressBar[1].GetComponent("TweenAlpha");
 		if (!begined && Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began)
 		{
 			begined = true;
@@ -49,28 +46,28 @@ public class MoveIt : MonoBehaviour
 			TweenAlpha.Begin(progressBar[0], 0.1f, 0.9f);
 			TweenAlpha.Begin(progressBar[1], 0.1f, 0.9f);
 		}
-		float num;
-		Vector2 vector2 = default;
-		float num2;
-		float num3 = default;
+		float screenDiagonalSqr;
+		Vector2 swipe = default;
+		float swipeSqr;
+		float strength = default;
 		UISlider uislider;
 		UISprite uisprite;
-		if (begined == flag)
+		if (begined)
 		{
-			var vector3 = default(Vector3);
+			var force = default(Vector3);
 			if (Input.touchCount > 0)
 			{
 				EndPosition = Input.GetTouch(0).position;
-				num = Screen.height * Screen.height + Screen.width * Screen.width;
-				vector2 = EndPosition - BeginPosition;
-				num2 = vector2.sqrMagnitude;
-				num3 = Mathf.Sqrt(num2 / num);
-				vector2.Normalize();
-				vector3 = new Vector3(vector2.x / 8.4f, 0, vector2.y / 2.2f) * 18000 * num3;
+				screenDiagonalSqr = Screen.height * Screen.height + Screen.width * Screen.width;
+				swipe = EndPosition - BeginPosition;
+				swipeSqr = swipe.sqrMagnitude;
+				strength = Mathf.Sqrt(swipeSqr / screenDiagonalSqr);
+				swipe.Normalize();
+				force = new Vector3(swipe.x / 8.4f, 0, swipe.y / 2.2f) * 18000 * strength;
 				uislider = (UISlider)progressBarForSrength.GetComponent("UISlider");
-				uislider.value = num3 * 1.3f;
+				uislider.value = strength * 1.3f;
 				uisprite = (UISprite)progressBar[1].GetComponent("UISprite");
-				if (!(vector3.magnitude <= 4500) && !(Vector3.Dot(vector3, Vector3.forward) < 0))
+				if (!(force.magnitude <= 4500) && !(Vector3.Dot(force, Vector3.forward) < 0))
 				{
 					uisprite.color = availableColor;
 				}
@@ -83,11 +80,11 @@ public class MoveIt : MonoBehaviour
 			if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended)
 			{
 				begined = false;
-				vector3 = new Vector3(vector2.x / 8.4f, 0, vector2.y / 2.2f) * 18000 * num3;
-				if (!(vector3.magnitude <= 4500) && !(Vector3.Dot(vector3, Vector3.forward) < 0))
+				force = new Vector3(swipe.x / 8.4f, 0, swipe.y / 2.2f) * 18000 * strength;
+				if (!(force.magnitude <= 4500) && !(Vector3.Dot(force, Vector3.forward) < 0))
 				{
 					rigidbody.isKinematic = false;
-					rigidbody.AddForce(vector3);
+					rigidbody.AddForce(force);
 				}
 				TweenAlpha.Begin(progressBar[0], 0.2f, 0);
 				TweenAlpha.Begin(progressBar[1], 0.2f, 0);

@@ -7,7 +7,7 @@ public class QuitButtonClick : MonoBehaviour {
 	
 	public virtual void OnClick () 
 	{
-		if (((GetComponent("TweenPosition") as TweenPosition)).enabled == true)
+		if ((GetComponent("TweenPosition") as TweenPosition).enabled == true)
 			return;
 		
 		AndroidJavaClass tmp_1 = new AndroidJavaClass("com.unity3d.player.UnityPlayer");   

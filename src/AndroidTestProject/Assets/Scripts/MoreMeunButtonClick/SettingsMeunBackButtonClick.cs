@@ -24,13 +24,12 @@ public class SettingsMeunBackButtonClick : MonoBehaviour {
 	}
 
 	void Update () {
-		bool isTweening = true;
 		if (Input.GetKey (KeyCode.Escape))
 		{
 			if (criticalObj.transform.localPosition.y <= -400) {
 			} else {
 				TweenPosition tp = (TweenPosition)criticalObj.GetComponent("TweenPosition");
-				if(tp.enabled == isTweening){return;}
+				if(tp.enabled){return;}
 			
 				settingsMeunAnimCrtler.SetSettingsMeunFlyOut(); // 設定settings選單動畫
 				mainMeunAnimCrtler.SetMainMeunFlyIn(); // 設定主畫面動畫

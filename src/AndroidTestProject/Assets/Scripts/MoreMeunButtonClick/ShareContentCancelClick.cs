@@ -12,13 +12,12 @@ public class ShareContentCancelClick : MonoBehaviour {
 	}
 
 	void Update () {
-		bool isTweening = true;
 		if(Input.GetKey(KeyCode.Escape))
 		{
 			if (criticalObj.transform.localPosition.y <= -400) {
 			} else {
 				TweenPosition tp = (TweenPosition)criticalObj.GetComponent("TweenPosition");
-				if(tp.enabled == isTweening){return;}
+				if(tp.enabled){return;}
 
 				shareContentAnimCrtler.SetShareContentFlyOut();
 				shareWindowAnimCrtler.SetSettingsMeunFlyIn(); // 設定settings選單動畫

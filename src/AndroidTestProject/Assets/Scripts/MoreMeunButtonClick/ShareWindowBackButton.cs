@@ -17,13 +17,12 @@ public class ShareWindowBackButton : MonoBehaviour {
 	}
 
 	void Update () {
-		bool isTweening = true;
 		if(Input.GetKey(KeyCode.Escape))
 		{
 			if (criticalObj.transform.localPosition.y <= -400) {
 			} else {
 				TweenPosition tp = (TweenPosition)criticalObj.GetComponent("TweenPosition");
-				if(tp.enabled == isTweening){return;}
+				if(tp.enabled){return;}
 
 				shareWindowAnimCrtler.SetSettingsMeunFlyOut(); // 設定settings選單動畫
 				mainMeunAnimCrtler.SetMainMeunFlyIn(); // 設定主畫面動畫
