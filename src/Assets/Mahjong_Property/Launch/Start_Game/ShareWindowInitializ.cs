@@ -26,11 +26,9 @@ public class ShareWindowInitializ : MonoBehaviour
 	public GameObject bar10;
 	public GameObject backgroundTex;
 	private void  initializeHelper ( GameObject obj  ,   float   offset  ) {
-		float  _x  = obj.transform.localPosition.x + offset;
-		Vector3  _l  = obj.transform.localPosition;
-		var  _yield = 		( _l . x = _x );
-		Vector3  __temp0 = _l;
-		obj.transform.localPosition = __temp0;
+		Vector3 pos = obj.transform.localPosition;
+		pos.x = pos.x + offset;
+		obj.transform.localPosition = pos;
 		}
 		
 	private void  initializeScaleHelper ( GameObject obj  ,   float   scale  ) {
@@ -57,16 +55,12 @@ public class ShareWindowInitializ : MonoBehaviour
 		initializeHelper ( bar8 , 642.6432f );
 		initializeHelper ( CheckAuthorization , - 642.6432f );
 		initializeHelper ( bar9 , - 642.6432f );
-		float  _y  = BackButton.transform.localPosition.y - 200;
-		Vector3  _l_  = BackButton.transform.localPosition;
-		var  _yield_ = 		( _l_ . y = _y );
-		Vector3  __temp1 = _l_;
-		BackButton.transform.localPosition = __temp1;
-		_y = bar10.transform.localPosition.y - 200;
-		_l_ = bar10.transform.localPosition;
-		_yield_ = _l_ . y = _y;
-		Vector3  __temp2 = _l_;
-		bar10.transform.localPosition = __temp2;
+		Vector3 pos = BackButton.transform.localPosition;
+		pos.y = pos.y - 200;
+		BackButton.transform.localPosition = pos;
+		pos = bar10.transform.localPosition;
+		pos.y = pos.y - 200;
+		bar10.transform.localPosition = pos;
 		backgroundTex.SetActive ( false );
 		}
 		

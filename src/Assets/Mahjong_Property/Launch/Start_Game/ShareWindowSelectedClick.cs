@@ -11,8 +11,8 @@ public class ShareWindowSelectedClick : MonoBehaviour
 	public GameObject postButton;
 	
 	public virtual void  OnClick (  ) {
-		PostButtonClick  _p  = ( PostButtonClick  ) postButton.GetComponent ( typeof ( PostButtonClick ) );
-		_p.CallFunctionName = m_CallFunctionName;
+		PostButtonClick  postButtonClick  = ( PostButtonClick  ) postButton.GetComponent ( typeof ( PostButtonClick ) );
+		postButtonClick.CallFunctionName = m_CallFunctionName;
 		shareWindowAnimCrtler.SetSettingsMeunFlyOut (  );
 		shareContentAnimCrtler.SetShareContentFlyIn (  );
 		}

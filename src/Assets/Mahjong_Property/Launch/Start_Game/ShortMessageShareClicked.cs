@@ -6,9 +6,9 @@ public class ShortMessageShareClicked : MonoBehaviour
 	public UILabel content;
 	
 	public virtual void  OnClick (  ) {
-		AndroidJavaClass  _j  = new AndroidJavaClass ( "com.unity3d.player.UnityPlayer" );
-		AndroidJavaObject  _o  = _j.GetStatic < AndroidJavaObject >( "currentActivity" );
-		_o.Call ( "MessageShareButtonClicked" , content.text , true );
+		AndroidJavaClass  jc  = new AndroidJavaClass ( "com.unity3d.player.UnityPlayer" );
+		AndroidJavaObject  jo  = jc.GetStatic < AndroidJavaObject >( "currentActivity" );
+		jo.Call ( "MessageShareButtonClicked" , content.text , true );
 		}
 		
 	public virtual void  Main (  ) {}

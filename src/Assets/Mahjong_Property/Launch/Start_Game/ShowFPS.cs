@@ -22,11 +22,11 @@ public class ShowFPS : MonoBehaviour
 		
 	public virtual void  Update (  ) {
 		++frames;
-		float  _t  = Time.realtimeSinceStartup;
-		if ( _t > lastInterval + updateInterval ) {
-			fps = (float) ( frames / ( _t - lastInterval ) );
+		float  timeNow  = Time.realtimeSinceStartup;
+		if ( timeNow > lastInterval + updateInterval ) {
+			fps = (float) ( frames / ( timeNow - lastInterval ) );
 			frames = 0;
-			lastInterval = _t;
+			lastInterval = timeNow;
 			}
 		}
 		

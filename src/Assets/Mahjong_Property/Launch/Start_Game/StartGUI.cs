@@ -20,28 +20,8 @@ public class StartGUI : MonoBehaviour
 		}
 		
 	public virtual void  OnGUI (  ) {
-		bool  _t  =  true;
-		int  _a  =  -1 * Screen.width / 2;
-		Rect  _b  = back.pixelInset;
-		var  _yield = 		( _b . x = _a );
-		Rect  __temp3 = _b;
-		back.pixelInset = __temp3;
-		int  _d  =  -1 * Screen.height / 2;
-		_b = back.pixelInset;
-		_yield = _b . y = _d;
-		Rect  __temp4 = _b;
-		back.pixelInset = __temp4;
-		int  _e  = Screen.width;
-		_b = back.pixelInset;
-		_yield = _b . width = _e;
-		Rect  __temp5 = _b;
-		back.pixelInset = __temp5;
-		int  _g  = Screen.height;
-		_b = back.pixelInset;
-		_yield = _b . height = _g;
-		Rect  __temp6 = _b;
-		back.pixelInset = __temp6;
-		if ( aboutDialoged == _t ) {
+		back.pixelInset = new Rect ( -1 * Screen.width / 2 , -1 * Screen.height / 2 , Screen.width , Screen.height );
+		if ( aboutDialoged ) {
 			GUI.Window ( 5 , new Rect ( Screen.width / 2 - 200 , Screen.height / 2 - 126 , 401 , 283 ) , OnWindowDraw5 , "About" );
 			}
 		GUI.skin = skin [ 0 ];

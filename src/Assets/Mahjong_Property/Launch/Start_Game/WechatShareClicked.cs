@@ -6,9 +6,9 @@ public class WechatShareClicked : MonoBehaviour
 	public UILabel content;
 	
 	public virtual void  OnClick (  ) {
-		AndroidJavaClass  _j  = new AndroidJavaClass ( "com.unity3d.player.UnityPlayer" );
-		AndroidJavaObject  _o  = _j.GetStatic < AndroidJavaObject >( "currentActivity" );
-		_o.Call ( "WechatShareButtonClicked" , content.text , true );
+		AndroidJavaClass  jc  = new AndroidJavaClass ( "com.unity3d.player.UnityPlayer" );
+		AndroidJavaObject  jo  = jc.GetStatic < AndroidJavaObject >( "currentActivity" );
+		jo.Call ( "WechatShareButtonClicked" , content.text , true );
 		}
 		
 	public virtual void  Main (  ) {}

@@ -6,8 +6,8 @@ public class WindowCallWhenFinished : MonoBehaviour
 	public GameObject m_window;
 	
 	public virtual void  Update (  ) {
-		TweenPosition  _t  = ( TweenPosition  ) this.GetComponent ( typeof ( TweenPosition ) );
-		if ( ! _t.enabled ) {
+		TweenPosition  tween  = ( TweenPosition  ) this.GetComponent ( typeof ( TweenPosition ) );
+		if ( ! tween.enabled ) {
 			this.enabled = false;
 			m_window.SetActive ( false );
 			}
