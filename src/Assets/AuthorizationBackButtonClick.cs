@@ -9,7 +9,7 @@ public class AuthorizationBackButtonClick : MonoBehaviour {
 	
 	public void OnClick(){
 		authorizationAnimCrtler.AuthorizationFlyOut();
-		shareWindowAnimCrtler.SetSettingsMeunFlyIn();
+		shareWindowAnimCrtler.SetShareWindowFlyIn();
 	}
 	public void Update(){
 		if (Input.GetKey(KeyCode.Escape) && criticalObj.transform.localPosition.y > -400 && confirmWindow.activeSelf == false) {
@@ -18,7 +18,7 @@ public class AuthorizationBackButtonClick : MonoBehaviour {
 				return;
 				 
 				authorizationAnimCrtler.AuthorizationFlyOut();
-				shareWindowAnimCrtler.SetSettingsMeunFlyIn();		
+				shareWindowAnimCrtler.SetShareWindowFlyIn();		
 			 		}
 	}
 }

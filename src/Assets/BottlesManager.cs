@@ -14,7 +14,7 @@ public class BottlesManager : MonoBehaviour {
 	public bool havedFailed = false;
 	
 	public void Update(){
-		TestWeatherWin();
+		TestWhetherWin();
 	}
 	
 	public void LateUpdate(){
@@ -33,24 +33,24 @@ public class BottlesManager : MonoBehaviour {
 		}
 	}
 	
-	public void TestWeatherWin(){
+	public void TestWhetherWin(){
 		int i;
-		bool sum = true;
+		bool allDestroyed = true;
 		for(i = 0; i < maxObj; i++)
-			if(!destroyed[i])sum =false;
-		if(sum == true)havedWinned = true;
+			if(!destroyed[i])allDestroyed =false;
+		if(allDestroyed == true)havedWinned = true;
 	}
-	public bool TestWeatherFailed(){
+	public bool TestWhetherFailed(){
 		int i;
-		bool sum = false;
+		bool failed = false;
 		for(i = 0;i<maxObj; i++)
 			if(!destroyed[i]){
 				if(attacked_obj[i].rigidbody.velocity.magnitude == 0
 				||attacked_obj[i].rigidbody.angularVelocity.magnitude == 0)
-					sum = true;
+					failed = true;
 			}
-		havedFailed = sum;
-		return sum == true;
+		havedFailed = failed;
+		return failed == true;
 	
 	}
 	public void UpdateLeft(){

@@ -14,7 +14,7 @@ public class ManageAuthorizationClicked : MonoBehaviour
 
 	public virtual void OnClick()
 	{
-		shareWindowAnimCrtler.SetSettingsMeunFlyOut();
+		shareWindowAnimCrtler.SetShareWindowFlyOut();
 		authorizationAnimCrtler.AuthorizationFlyIn();
 	}
 

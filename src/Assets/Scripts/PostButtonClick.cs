@@ -21,6 +21,6 @@ public class PostButtonClick : MonoBehaviour {
 		tmp_2.Call(CallFunctionName, new object[]{contentText.text, followUsCheckBox.isChecked});
 		
 		shareContentAnimCrtler.SetShareContentFlyOut();
-		shareWindowAnimCrtler.SetSettingsMeunFlyIn();
+		shareWindowAnimCrtler.SetShareWindowFlyIn();
 	}
 }

@@ -48,7 +48,7 @@ public class WallNut : MonoBehaviour {
 			("GameMaster") as GameMaster;
 		if (waitForFaile == true)
 		{
-			if (bm.TestWeatherFailed() == true)
+			if (bm.TestWhetherFailed() == true)
 				this.enabled = false;
 			if (bm.havedWinned == true)
 				this.enabled = false;
@@ -57,7 +57,7 @@ public class WallNut : MonoBehaviour {
 				
 		if (currentWallNutNumber == 0)
 		{
-			bm.TestWeatherWin();
+			bm.TestWhetherWin();
 			if (bm.havedWinned != true)
 			{
 				waitForFaile = true;

@@ -7,7 +7,7 @@ public class ShareButtonClick : MonoBehaviour {
 	
 	void OnClick () {
 		mainMeunAnimCrtler.SetMainMeunFlyOut(); // 設定主畫面動畫
-		shareWindowAnimCrtler.SetSettingsMeunFlyIn();
+		shareWindowAnimCrtler.SetShareWindowFlyIn();
 		shareButtonHelper.callShareSDKShare();
 	}
 	

@@ -8,7 +8,7 @@ public class ShareContentCancelClick : MonoBehaviour {
 
 	void OnClick () {
 		shareContentAnimCrtler.SetShareContentFlyOut();
-		shareWindowAnimCrtler.SetSettingsMeunFlyIn(); // 設定settings選單動畫
+		shareWindowAnimCrtler.SetShareWindowFlyIn();
 	}
 
 	void Update () {
@@ -20,7 +20,7 @@ public class ShareContentCancelClick : MonoBehaviour {
 				if(tp.enabled){return;}
 
 				shareContentAnimCrtler.SetShareContentFlyOut();
-				shareWindowAnimCrtler.SetSettingsMeunFlyIn(); // 設定settings選單動畫
+				shareWindowAnimCrtler.SetShareWindowFlyIn();
 
 			}
 		}

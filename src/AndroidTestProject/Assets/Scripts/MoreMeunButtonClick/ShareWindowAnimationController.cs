@@ -38,7 +38,7 @@ public class ShareWindowAnimationController : MonoBehaviour {
 		TweenScale.Begin ( obj, 0.3F, new Vector3(scale, scale, obj.transform.localScale.z) ); 
 	}
 	
-	public void SetSettingsMeunFlyOut() {
+	public void SetShareWindowFlyOut() {
 		TweenPosition[] tweenPostionScripts = new TweenPosition[8] {
 			SHARE_THE_GAME.GetComponent("TweenPosition") as TweenPosition,
 			TitleBar.GetComponent("TweenPosition") as TweenPosition,
@@ -100,7 +100,7 @@ public class ShareWindowAnimationController : MonoBehaviour {
 		onFinishedController.enabled = true;
 	}
 	
-	public void SetSettingsMeunFlyIn() {
+	public void SetShareWindowFlyIn() {
 		ShareWindow.SetActive(true);
 		
 		TweenPosition[] tweenPostionScripts = new TweenPosition[8] {

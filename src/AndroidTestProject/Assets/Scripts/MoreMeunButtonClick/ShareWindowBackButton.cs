@@ -7,7 +7,7 @@ public class ShareWindowBackButton : MonoBehaviour {
 
 	void OnClick () {
 
-		shareWindowAnimCrtler.SetSettingsMeunFlyOut(); // 設定settings選單動畫
+		shareWindowAnimCrtler.SetShareWindowFlyOut();
 		mainMeunAnimCrtler.SetMainMeunFlyIn(); // 設定主畫面動畫
 		AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject jo = up.GetStatic<AndroidJavaObject>("currentActivity");
@@ -24,7 +24,7 @@ public class ShareWindowBackButton : MonoBehaviour {
 				TweenPosition tp = (TweenPosition)criticalObj.GetComponent("TweenPosition");
 				if(tp.enabled){return;}
 
-				shareWindowAnimCrtler.SetSettingsMeunFlyOut(); // 設定settings選單動畫
+				shareWindowAnimCrtler.SetShareWindowFlyOut();
 				mainMeunAnimCrtler.SetMainMeunFlyIn(); // 設定主畫面動畫
 				AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 				AndroidJavaObject jo = up.GetStatic<AndroidJavaObject>("currentActivity");

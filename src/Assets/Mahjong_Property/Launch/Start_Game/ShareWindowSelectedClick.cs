@@ -13,7 +13,7 @@ public class ShareWindowSelectedClick : MonoBehaviour
 	public virtual void  OnClick (  ) {
 		PostButtonClick  postButtonClick  = ( PostButtonClick  ) postButton.GetComponent ( typeof ( PostButtonClick ) );
 		postButtonClick.CallFunctionName = m_CallFunctionName;
-		shareWindowAnimCrtler.SetSettingsMeunFlyOut (  );
+		shareWindowAnimCrtler.SetShareWindowFlyOut (  );
 		shareContentAnimCrtler.SetShareContentFlyIn (  );
 		}
 		
