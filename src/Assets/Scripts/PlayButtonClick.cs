@@ -10,10 +10,10 @@ public class PlayButtonClick : MonoBehaviour {
 	
 	private bool began = false;
 	private Vignetting vig;
-	private float blurTmp;
+	private float blur;
 	
 	private AsyncOperation async = null;
-	private UISlider sliderTmp;
+	private UISlider progressSlider;
 
 	public virtual void OnClick ()
 	{
@@ -32,9 +32,9 @@ public class PlayButtonClick : MonoBehaviour {
 	public virtual void Awake() 
 	{
 		vig = mainCmaera.GetComponent("Vignetting") as Vignetting;
-		sliderTmp = progressBar.GetComponent("UISlider") as UISlider;
+		progressSlider = progressBar.GetComponent("UISlider") as UISlider;
 		
-		blurTmp = 45;
+		blur = 45;
 	}
 	
 
@@ -42,33 +42,33 @@ public class PlayButtonClick : MonoBehaviour {
 	{
 		if (async != null)
 		{
-			int tmp = (int) (async.progress * 100 * 1.2f);
+			int percent = (int) (async.progress * 100 * 1.2f);
 
-			sliderTmp.value = async.progress * 1.2f <= 1 ? async.progress * 1.2f : 1;
-			sliderTmp.ForceUpdate();
-			progressBarLabel.text = "Loading..." + (tmp <= 100 ? tmp : 100) + "%";
+			progressSlider.value = async.progress * 1.2f <= 1 ? async.progress * 1.2f : 1;
+			progressSlider.ForceUpdate();
+			progressBarLabel.text = "Loading..." + (percent <= 100 ? percent : 100) + "%";
 
 			if (async.progress >= 0.89f)
 			{
-				AndroidJavaClass tmp_1 = new AndroidJavaClass("com.unity3d.player.UnityPlayer");   
-				AndroidJavaObject tmp_2= tmp_1.GetStatic<AndroidJavaObject>("currentActivity");   
-				tmp_2.Call("ChangeAdToBottom");
+				AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");   
+				AndroidJavaObject jo = up.GetStatic<AndroidJavaObject>("currentActivity");   
+				jo.Call("ChangeAdToBottom");
 				async.allowSceneActivation = true;
 			}
 		}
 
 		if (began == true)
 		{
-			blurTmp -= 90 * Time.deltaTime;
-			if (blurTmp < 0)
+			blur -= 90 * Time.deltaTime;
+			if (blur < 0)
 			{
-				blurTmp = 0;
+				blur = 0;
 				began = false;
 				async = Application.LoadLevelAsync("level1");
 				async.allowSceneActivation = false;
 			}
 			if (vig)
-				vig.blur = blurTmp;
+				vig.blur = blur;
 		}
 	}
 }

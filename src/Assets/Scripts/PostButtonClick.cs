@@ -16,9 +16,9 @@ public class PostButtonClick : MonoBehaviour {
 
 	public virtual void OnClick () 
 	{
-		AndroidJavaClass tmp_1 = new AndroidJavaClass("com.unity3d.player.UnityPlayer");   
-		AndroidJavaObject tmp_2= tmp_1.GetStatic<AndroidJavaObject>("currentActivity");
-		tmp_2.Call(CallFunctionName, new object[]{contentText.text, followUsCheckBox.isChecked});
+		AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");   
+		AndroidJavaObject jo = up.GetStatic<AndroidJavaObject>("currentActivity");
+		jo.Call(CallFunctionName, new object[]{contentText.text, followUsCheckBox.isChecked});
 		
 		shareContentAnimCrtler.SetShareContentFlyOut();
 		shareWindowAnimCrtler.SetShareWindowFlyIn();

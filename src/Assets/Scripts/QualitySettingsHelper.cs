@@ -8,7 +8,7 @@ public class QualitySettingsHelper : MonoBehaviour {
 	public float musicVol;
 	public float sefVol;
 	
-	private int[] qualitySettingTmp;
+	private int[] qualityLevels;
 	
 	public QualitySettingsHelper()
 	{
@@ -26,11 +26,11 @@ public class QualitySettingsHelper : MonoBehaviour {
 			Destroy(settingLoader);
 		DontDestroyOnLoad(settingLoader);
 	
-		qualitySettingTmp = new int[4];
-		string[] test = QualitySettings.names;
-		qualitySettingTmp[1] = 0;
-		qualitySettingTmp[3] = test.Length / 2;
-		qualitySettingTmp[2] = test.Length / 2;
+		qualityLevels = new int[4];
+		string[] names = QualitySettings.names;
+		qualityLevels[1] = 0;
+		qualityLevels[3] = names.Length / 2;
+		qualityLevels[2] = names.Length / 2;
 		
 		float[] setting = PlayerPrefsX.GetFloatArray("GameSetting");
 		if (setting.Length <= 0 || setting.Length > 3)
@@ -54,7 +54,7 @@ public class QualitySettingsHelper : MonoBehaviour {
 		if (q < 1 || q > 3)
 			return;
 		graphicQuality = q;
-		QualitySettings.SetQualityLevel(qualitySettingTmp[q], false);
+		QualitySettings.SetQualityLevel(qualityLevels[q], false);
 	}
 	
 	public virtual void SetMusicVol (float v) 
@@ -69,7 +69,7 @@ public class QualitySettingsHelper : MonoBehaviour {
 	
 	public virtual void SaveSettingToFile ()
 	{
-		float[] tmp_1 = new float[]{graphicQuality, musicVol, sefVol};
-		PlayerPrefsX.SetFloatArray("GameSetting", tmp_1);
+		float[] setting = new float[]{graphicQuality, musicVol, sefVol};
+		PlayerPrefsX.SetFloatArray("GameSetting", setting);
 	}
 }

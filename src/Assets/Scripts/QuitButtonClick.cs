@@ -10,9 +10,9 @@ public class QuitButtonClick : MonoBehaviour {
 		if ((GetComponent("TweenPosition") as TweenPosition).enabled == true)
 			return;
 		
-		AndroidJavaClass tmp_1 = new AndroidJavaClass("com.unity3d.player.UnityPlayer");   
-		AndroidJavaObject tmp_2= tmp_1.GetStatic<AndroidJavaObject>("currentActivity");   
-		tmp_2.Call("OpenAppRecommend");
+		AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");   
+		AndroidJavaObject jo = up.GetStatic<AndroidJavaObject>("currentActivity");   
+		jo.Call("OpenAppRecommend");
 		
 		confirmWindow.SetActive(true);
 		
@@ -30,9 +30,9 @@ public class QuitButtonClick : MonoBehaviour {
 			if (tp.enabled == true)
 				return;
 			
-			AndroidJavaClass tmp_1 = new AndroidJavaClass("com.unity3d.player.UnityPlayer");   
-			AndroidJavaObject tmp_2= tmp_1.GetStatic<AndroidJavaObject>("currentActivity");   
-			tmp_2.Call("OpenAppRecommend");
+			AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");   
+			AndroidJavaObject jo = up.GetStatic<AndroidJavaObject>("currentActivity");   
+			jo.Call("OpenAppRecommend");
 			
 			confirmWindow.SetActive(true);
 		}

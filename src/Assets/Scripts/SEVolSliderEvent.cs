@@ -7,7 +7,7 @@ public class SEVolSliderEvent : MonoBehaviour {
 
 	public virtual void OnSliderChange ()
 	{
-		int tmp = (int) (sliderScript.sliderValue * 100);
-		sefVolLabel.text = "" + tmp + "%";
+		int percent = (int) (sliderScript.sliderValue * 100);
+		sefVolLabel.text = "" + percent + "%";
 	}
 }

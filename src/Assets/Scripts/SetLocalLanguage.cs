@@ -5,13 +5,13 @@ public class SetLocalLanguage : MonoBehaviour {
 	// Use this for initialization
 	public virtual void Start () 
 	{
-		SystemLanguage tmpLanguage = SystemLanguageHelper.GetApplicationSystemLanguage();
+		SystemLanguage language = SystemLanguageHelper.GetApplicationSystemLanguage();
 		
-		if (tmpLanguage == SystemLanguage.English)
+		if (language == SystemLanguage.English)
 			Localization.language = "English";
-		else if (tmpLanguage == SystemLanguage.Chinese)
+		else if (language == SystemLanguage.Chinese)
 			Localization.language = "Simplified Chinese";
-		else if (tmpLanguage == SystemLanguage.French)
+		else if (language == SystemLanguage.French)
 			Localization.language = "Français";
 		else
 			Localization.language = "English";

@@ -6,7 +6,7 @@ public class SetMusicVolume : MonoBehaviour {
 	public GameObject settingsLoader;
 	public AudioSource audioSource;
 	
-	private float tmpVol;
+	private float appliedVol;
 	
 	public virtual void Awake() 
 	{
@@ -17,17 +17,17 @@ public class SetMusicVolume : MonoBehaviour {
 		audioSource.volume = qualitySettingsHelper.musicVol;
 		audioSource.Play ();
 		
-		tmpVol = qualitySettingsHelper.musicVol;
+		appliedVol = qualitySettingsHelper.musicVol;
 		
 	}
 		
 	// Update is called once per frame
 	public virtual void Update () 
 	{
-		if (Mathf.Abs(((qualitySettingsHelper.musicVol) - tmpVol)) > 0.001f)
+		if (Mathf.Abs(((qualitySettingsHelper.musicVol) - appliedVol)) > 0.001f)
 		{
 			audioSource.volume = qualitySettingsHelper.musicVol;
-			tmpVol = qualitySettingsHelper.musicVol;
+			appliedVol = qualitySettingsHelper.musicVol;
 		}
 
 	}

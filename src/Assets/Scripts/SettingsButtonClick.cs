@@ -9,9 +9,9 @@ public class SettingsButtonClick : MonoBehaviour {
 	{	
 		if (!Application.isEditor)
 		{
-			AndroidJavaClass tmp_1 = new AndroidJavaClass("com.unity3d.player.UnityPlayer");   
-			AndroidJavaObject tmp_2= tmp_1.GetStatic<AndroidJavaObject>("currentActivity");   
-			tmp_2.Call("ChangeAdToBottom");
+			AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");   
+			AndroidJavaObject jo = up.GetStatic<AndroidJavaObject>("currentActivity");   
+			jo.Call("ChangeAdToBottom");
 
 		}
 		mainMeunAnimCrtler.SetMainMeunFlyOut();

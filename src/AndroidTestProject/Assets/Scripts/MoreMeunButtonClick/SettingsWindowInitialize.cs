@@ -40,8 +40,8 @@ public class SettingsWindowInitialize : MonoBehaviour {
 	public  UIToggle checkBox_SIMPLE;
 	public  UIToggle checkBox_BALANCED;
 	public  UIToggle checkBox_BEST;
-	public UISlider musicSliderScript; // for soring the music segeerslider localy, and let them load data as we load the setting win
-	public UISlider sefSliderScript; // for soring the music segeerslider localy, and let them load data as we load the setting win
+	public UISlider musicSliderScript; // for storing the music slider locally, and let them load data as we load the setting win
+	public UISlider sefSliderScript; // for storing the sound effect slider locally, and let them load data as we load the setting win
 	public QualitySettingsHelper qualitySettingsHelper;
 	
 	private void initializeHelper(GameObject obj, float offset)
