@@ -88,7 +88,6 @@ namespace UnityEngine {
 		public bool activeSelf { get { return activeSelfValue; } }
 		public bool activeInHierarchy { get { return activeSelfValue && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 		public bool active { get { return activeInHierarchy; } }
-		public GameObject gameObject { get { return this; } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 
 		public void SetActive(bool value) {
